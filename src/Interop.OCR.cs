@@ -54,6 +54,13 @@ namespace OCR
     }
     
     [ComImportAttribute()]
+    [GuidAttribute("DA92D1C5-D3DF-40B8-B006-7B0EDCB97BEC")]
+    [CoClassAttribute(typeof(SpeedOCRClass))]
+    public interface SpeedOCR : _SpeedOCR, __SpeedOCR_Event
+    {
+    }
+    
+    [ComImportAttribute()]
     [GuidAttribute("7C510039-957A-4827-8080-DF18F368E97A")]
     [TypeLibTypeAttribute(((short)(4304)))]
     public interface _Cls_OCR
@@ -63,6 +70,13 @@ namespace OCR
         [DispIdAttribute(1610809344)]
         [return: MarshalAsAttribute(UnmanagedType.BStr)]
         string DoOCR();
+    }
+    
+    [ComImportAttribute()]
+    [GuidAttribute("7C510039-957A-4827-8080-DF18F368E97A")]
+    [CoClassAttribute(typeof(Cls_OCRClass))]
+    public interface Cls_OCR : _Cls_OCR
+    {
     }
     
     [ComImportAttribute()]
@@ -93,6 +107,13 @@ namespace OCR
         [DispIdAttribute(1610809344)]
         [return: MarshalAsAttribute(UnmanagedType.BStr)]
         public virtual extern string DoOCR();
+    }
+    
+    [ComImportAttribute()]
+    [GuidAttribute("286A9710-3EA6-4291-BC68-A57D350F2CD5")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface __SpeedOCR
+    {
     }
     
     [TypeLibTypeAttribute(((short)(4144)))]
