@@ -1,6 +1,5 @@
 namespace OCR
 {
-    using System;
     using System.Runtime.InteropServices;
     
     
