@@ -81,7 +81,7 @@ namespace OCR
     
     [ComImportAttribute()]
     [GuidAttribute("9CEDDA13-4BFF-4187-B036-4BAEBC99472E")]
-    [TypeLibTypeAttribute(((short)(32)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FControl)]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("OCR.__SpeedOCR\0\0")]
     public class SpeedOCRClass : _SpeedOCR, SpeedOCR, __SpeedOCR_Event
