@@ -35,7 +35,7 @@ namespace OCR
     /// </summary>
     [ComImportAttribute()]
     [GuidAttribute("DA92D1C5-D3DF-40B8-B006-7B0EDCB97BEC")]
-    [TypeLibTypeAttribute(((short)(4304)))]
+    [TypeLibTypeAttribute(4304)]
     public interface _SpeedOCR
     {
         
@@ -62,7 +62,7 @@ namespace OCR
     
     [ComImportAttribute()]
     [GuidAttribute("7C510039-957A-4827-8080-DF18F368E97A")]
-    [TypeLibTypeAttribute(((short)(4304)))]
+    [TypeLibTypeAttribute(4304)]
     public interface _Cls_OCR
     {
         
@@ -116,7 +116,7 @@ namespace OCR
     {
     }
     
-    [TypeLibTypeAttribute(((short)(4144)))]
+    [TypeLibTypeAttribute(4144)]
     [GuidAttribute("0B42D6AA-384E-49F2-AF32-BE887FB98334")]
     [ComVisibleAttribute(false)]
     public interface __SpeedOCR_Event
