@@ -154,7 +154,6 @@ namespace OCR
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint _curConnectionPoint = null;
             System.Guid _uuid = new System.Guid(new byte[] {
                         (( byte) (16)),
                         (( byte) (151)),
@@ -174,8 +173,7 @@ namespace OCR
                         (( byte) (213))});
             // Looks up the event connection point by the interface GUID built above. That GUID
             // must match the component's source interface.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref _uuid, out _curConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(_curConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref _uuid, out this.m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
